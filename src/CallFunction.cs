@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class CallFunction : MonoBehaviour
+{
+    void Start()
+    {
+        
+    }
+
+    void Update()
+    {
+        
+    }
+}

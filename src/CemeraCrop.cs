@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class CemeraCrop : MonoBehaviour
+{
+    void Start()
+    {
+        
+    }
+
+    void Update()
+    {
+        
+    }
+}
