@@ -62,7 +62,6 @@ public class OldGirlZoom : MonoBehaviour
     void Update()
     {
         RT.anchoredPosition = Vector2.Lerp(RT.anchoredPosition, targetPos, 0.3f);
-        // Uses Vector2.Lerp, so z scale is set to zero every frame.
-        transform.localScale = Vector2.Lerp(transform.localScale, targetScale, 0.3f);
+        transform.localScale = Vector3.Lerp(transform.localScale, targetScale, 0.3f);
     }
 }
