@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -21,13 +22,17 @@ public abstract class Play
         return go;
     }
 
-    /// <summary>
-    /// Adds the script to a new object and sets each of its empty object fields to a new active
-    /// object, with that component where the field asks for one, and arrays to count of them.
-    /// </summary>
-    protected static T Scene<T>(int count = 0) where T : MonoBehaviour, new()
+    protected static T Scene<T>(int count = 0, bool shown = true) where T : MonoBehaviour, new()
     {
-        T script = Make(typeof(T).Name).AddComponent<T>();
+        return Fill(Make(typeof(T).Name).AddComponent<T>(), count, shown);
+    }
+
+    /// <summary>
+    /// Sets each empty object field of the script to a new object named after it, with the
+    /// component the field asks for, and each array to count of them.
+    /// </summary>
+    protected static T Fill<T>(T script, int count = 0, bool shown = true) where T : Component
+    {
         foreach (var field in typeof(T).GetFields().Where(f => f.GetValue(script) == null))
         {
             var type = field.FieldType.GetElementType() ?? field.FieldType;
@@ -37,24 +42,25 @@ public abstract class Play
             }
             if (field.FieldType.IsArray)
             {
-                var array = System.Array.CreateInstance(type, count);
+                var array = Array.CreateInstance(type, count);
                 for (int i = 0; i < count; i++)
                 {
-                    array.SetValue(Part(type, field.Name + i), i);
+                    array.SetValue(Part(type, field.Name + i, shown), i);
                 }
                 field.SetValue(script, array);
             }
             else
             {
-                field.SetValue(script, Part(type, field.Name));
+                field.SetValue(script, Part(type, field.Name, shown));
             }
         }
         return script;
     }
 
-    private static object Part(System.Type type, string name)
+    private static object Part(Type type, string name, bool shown)
     {
         var go = Make(name);
+        go.SetActive(shown);
         if (type == typeof(GameObject))
         {
             return go;
@@ -68,6 +74,30 @@ public abstract class Play
     protected static string On(params GameObject[] objects)
     {
         return string.Concat(objects.Select(go => go.activeSelf ? '1' : '0'));
+    }
+
+    /// <summary>
+    /// Checks that the shown parts, the objects named after fields, are these names.
+    /// </summary>
+    protected static void Shown(string names, string step = "")
+    {
+        var shown = UnityEngine.Object.FindObjectsOfType<Transform>().Select(t => t.name).Where(n => n.StartsWith("_"));
+        Assert.Equal(step + ": " + string.Join(" ", names.Split(' ', StringSplitOptions.RemoveEmptyEntries).OrderBy(n => n)),
+            step + ": " + string.Join(" ", shown.OrderBy(n => n)));
+    }
+
+    /// <summary>
+    /// Presses each handler in turn, as "Handler arguments=shown parts", and checks what it shows.
+    /// </summary>
+    protected static void Walk(MonoBehaviour script, params string[] steps)
+    {
+        foreach (string step in steps)
+        {
+            string[] words = step.Split('=')[0].Split(' ');
+            object[] args = words.Skip(1).Select(w => int.TryParse(w, out int i) ? (object)i : w).ToArray();
+            script.GetType().GetMethod(words[0]).Invoke(script, args);
+            Shown(step.Split('=')[1], step);
+        }
     }
 
     protected static void Run(float seconds)
