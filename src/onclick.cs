@@ -32,9 +32,8 @@ public class onclick : MonoBehaviour
             {
                 // If the pick is used, pick again and restart the scan.
                 randomnumber = Random.Range(0, qnum);
-                // The loop's ++ makes the restart begin at 1, but the new pick is still compared
-                // with each index in the scan that follows.
-                i = 0;
+                // The loop's ++ restarts the scan at 0, so every index is compared with the new pick.
+                i = -1;
             }
             if (i == randomnumber && ch[randomnumber] == 0)
             {
