@@ -83,7 +83,7 @@ namespace UnityEngine
             return ints.ContainsKey(key);
         }
 
-        public static void DeleteAll()
+        internal static void DeleteAll()
         {
             ints.Clear();
         }
