@@ -6,9 +6,9 @@ using UnityEngine.EventSystems;
 // into the calls the UI would make.
 GameObject canvas = CalendarScene.Build();
 var game = canvas.GetComponent<CalendarLessonSystem>();
-string line = null;
 PlayerLoop.Run(0.02f);
 Print();
+string line;
 while ((line = Console.ReadLine()) != null)
 {
     string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -25,6 +25,7 @@ while ((line = Console.ReadLine()) != null)
     {
         game.CheckAnswers();
         PlayerLoop.Run(1f);
+        Console.WriteLine("border plays: " + CalendarScene.Stars(canvas));
     }
     else
     {
@@ -39,8 +40,4 @@ void Print()
 {
     Console.WriteLine(CalendarScene.Marks(canvas, "nov"));
     Console.WriteLine(CalendarScene.Marks(canvas, "dec"));
-    if (line?.Trim() == "check")
-    {
-        Console.WriteLine("border plays: " + CalendarScene.Stars(canvas));
-    }
 }
