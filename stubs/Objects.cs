@@ -179,15 +179,7 @@ namespace UnityEngine
             {
                 if (alive && c is MonoBehaviour mb)
                 {
-                    if (!mb.awoke)
-                    {
-                        mb.awoke = true;
-                        PlayerLoop.Send(mb, "Awake");
-                    }
-                    if (mb.enabled)
-                    {
-                        PlayerLoop.Send(mb, "OnEnable");
-                    }
+                    Alive(mb);
                 }
                 if (!alive && c is AudioSource source)
                 {
@@ -221,11 +213,22 @@ namespace UnityEngine
             components.Add(c);
             if (c is MonoBehaviour mb && activeInHierarchy)
             {
-                mb.awoke = true;
-                PlayerLoop.Send(mb, "Awake");
-                PlayerLoop.Send(mb, "OnEnable");
+                Alive(mb);
             }
             return c;
+        }
+
+        private static void Alive(MonoBehaviour mb)
+        {
+            if (!mb.awoke)
+            {
+                mb.awoke = true;
+                PlayerLoop.Send(mb, "Awake");
+            }
+            if (mb.enabled)
+            {
+                PlayerLoop.Send(mb, "OnEnable");
+            }
         }
 
         public void SendMessage(string methodName, object value)
