@@ -88,13 +88,12 @@ public class Ques : MonoBehaviour
         _BallF.SetActive(false);
         _PassiveAni.SetActive(false);
         _WinAni.SetActive(false);
-        // _LoseAni is never hidden again in this class.
         _LoseAni.SetActive(true);
         yield return new WaitForSeconds(2f);
         _ball.SetActive(false);
         _BallT.SetActive(false);
         _BallF.SetActive(false);
-        _WinAni.SetActive(false);
+        _LoseAni.SetActive(false);
         _PassiveAni.SetActive(true);
         _Info[x].SetActive(true);
 

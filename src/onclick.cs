@@ -25,6 +25,7 @@ public class onclick : MonoBehaviour
         for(int i = 0; i < qnum; i++) {
             Q[i].SetActive(false);
         }
+        if (System.Array.IndexOf(ch, 0) < 0) return;
         randomnumber = Random.Range(0, qnum);
         for (int i = 0; i < qnum; i++)
         {

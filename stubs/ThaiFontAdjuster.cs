@@ -21,6 +21,10 @@ public static class ThaiFontAdjuster
             else if (ch >= '\u0E48' && ch <= '\u0E4C')
             {
                 int tone = ch - '\u0E48';
+                if (prev >= '\u0E38' && prev <= '\u0E3A' && i > 1)
+                {
+                    prev = text[i - 2];
+                }
                 if (IsTall(prev))
                 {
                     c[i] = (char)('\uF705' + tone);

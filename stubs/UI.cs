@@ -27,7 +27,7 @@ namespace UnityEngine.UI
 
     public class Text : Behaviour
     {
-        public string text { get; set; }
+        public string text { get; set; } = "";
     }
 
     public class Slider : Behaviour

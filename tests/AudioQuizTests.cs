@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -167,9 +168,9 @@ public class AudioQuizTests : Play
         Run(1f);
         Shown("_Que1 _LoseAni");
         Run(2f);
-        Shown("_Que1 _LoseAni _PassiveAni _Info1");
+        Shown("_Que1 _PassiveAni _Info1");
         Run(10f);
-        Shown("_Que2 _LoseAni _PassiveAni");
+        Shown("_Que2 _PassiveAni");
         Assert.Equal(2, quiz.x);
     }
 
@@ -232,6 +233,9 @@ public class AudioQuizTests : Play
                 GameObject shown = Assert.Single(questions.Q, q => q.activeSelf);
                 Assert.True(seen.Add(shown.name));
             }
+            var press = Task.Run(questions.Button_OnclickCon);
+            Assert.True(press.Wait(3000));
+            Assert.DoesNotContain(questions.Q, q => q.activeSelf);
         }
     }
 
