@@ -17,7 +17,7 @@ public class Compleate : MonoBehaviour {
 
     public void Comple()
     {
-        // Needs at least 21 entries or this throws; the scene loads whatever the result.
+        // Needs at least 21 entries or this throws.
         if (_Object[0].activeSelf && _Object[1].activeSelf && _Object[2].activeSelf && _Object[3].activeSelf
             && _Object[4].activeSelf && _Object[5].activeSelf && _Object[6].activeSelf && _Object[7].activeSelf
             && _Object[8].activeSelf && _Object[9].activeSelf && _Object[10].activeSelf && _Object[11].activeSelf
@@ -25,10 +25,9 @@ public class Compleate : MonoBehaviour {
             && _Object[16].activeSelf && _Object[17].activeSelf && _Object[18].activeSelf && _Object[19].activeSelf
             && _Object[20].activeSelf )
         {
-
+            // Scene name must be listed in the build settings.
+            SceneManager.LoadScene("complete");
         }
-        // Scene name must be listed in the build settings.
-        SceneManager.LoadScene("complete");
     }
 
 

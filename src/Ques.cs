@@ -66,8 +66,10 @@ public class Ques : MonoBehaviour
         _PassiveAni.SetActive(true);
         _Info[x].SetActive(false);
         _Que[x].SetActive(false);
-        // Needs a question after x; on the last question x+1 runs off the end of the array.
-        _Que[x + 1].SetActive(true);
+        if (x + 1 < _Que.Length)
+        {
+            _Que[x + 1].SetActive(true);
+        }
         // x goes up only after about 13 seconds, so a second call before then reuses the same
         // question.
         x++;
@@ -106,7 +108,10 @@ public class Ques : MonoBehaviour
         _PassiveAni.SetActive(true);
         _Info[x].SetActive(false);
         _Que[x].SetActive(false);
-        _Que[x + 1].SetActive(true);
+        if (x + 1 < _Que.Length)
+        {
+            _Que[x + 1].SetActive(true);
+        }
         x++;
 
     }

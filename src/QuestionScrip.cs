@@ -67,8 +67,7 @@ public class QuestionScrip : MonoBehaviour
         x++;
         if (x == _Que.Length)
         {
-            // The total is written as 9, so the score text is only right with nine questions.
-            scoreText.text = score.ToString() + "/9";
+            scoreText.text = score.ToString() + "/" + _Que.Length;
             blackFade.SetActive(true);
             // Keeps the last question visible behind the score.
             _Que[x - 1].SetActive(true);

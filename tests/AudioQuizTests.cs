@@ -172,6 +172,10 @@ public class AudioQuizTests : Play
         Run(10f);
         Shown("_Que2 _PassiveAni");
         Assert.Equal(2, quiz.x);
+        quiz.ActivateCoroutine("TTRUE");
+        Run(13f);
+        Shown("_PassiveAni");
+        Assert.Equal(3, quiz.x);
     }
 
     [Fact]

@@ -82,7 +82,12 @@ public class WalkthroughTests : Play
     [Fact]
     public void CompleteLoadsTheCompleteScene()
     {
-        Scene<Compleate>(21).Comple();
+        var done = Scene<Compleate>(21);
+        done._Object[20].SetActive(false);
+        done.Comple();
+        Assert.Null(SceneManager.GetActiveScene().name);
+        done._Object[20].SetActive(true);
+        done.Comple();
         Assert.Equal("complete", SceneManager.GetActiveScene().name);
     }
 
