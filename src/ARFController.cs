@@ -1,18 +1,19 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 public class ARFController : MonoBehaviour
 {
     private void Awake()
     {
-        // 1.7777… is 16:9. On wider screens height drives width; on narrower or exact 16:9 screens
-        // width drives height.
-        if ((double)Screen.width / Screen.height > 1.7777777777777777)
+        // On screens wider than 16:9 height drives width; on narrower or exact 16:9 screens width
+        // drives height.
+        if ((double)Screen.width / Screen.height > 16.0 / 9.0)
         {
-            GetComponent<UnityEngine.UI.AspectRatioFitter>().aspectMode = UnityEngine.UI.AspectRatioFitter.AspectMode.HeightControlsWidth;
+            GetComponent<AspectRatioFitter>().aspectMode = AspectRatioFitter.AspectMode.HeightControlsWidth;
         }
         else
         {
-            GetComponent<UnityEngine.UI.AspectRatioFitter>().aspectMode = UnityEngine.UI.AspectRatioFitter.AspectMode.WidthControlsHeight;
+            GetComponent<AspectRatioFitter>().aspectMode = AspectRatioFitter.AspectMode.WidthControlsHeight;
         }
     }
 
@@ -21,13 +22,13 @@ public class ARFController : MonoBehaviour
     /// </summary>
     private void Update()
     {
-        if ((double)Screen.width / Screen.height > 1.7777777777777777)
+        if ((double)Screen.width / Screen.height > 16.0 / 9.0)
         {
-            GetComponent<UnityEngine.UI.AspectRatioFitter>().aspectMode = UnityEngine.UI.AspectRatioFitter.AspectMode.HeightControlsWidth;
+            GetComponent<AspectRatioFitter>().aspectMode = AspectRatioFitter.AspectMode.HeightControlsWidth;
         }
         else
         {
-            GetComponent<UnityEngine.UI.AspectRatioFitter>().aspectMode = UnityEngine.UI.AspectRatioFitter.AspectMode.WidthControlsHeight;
+            GetComponent<AspectRatioFitter>().aspectMode = AspectRatioFitter.AspectMode.WidthControlsHeight;
         }
     }
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
 /// Shows five pieces one by one in time with the audio, then lets them sway and be pressed.
@@ -63,11 +64,11 @@ public class rotate : MonoBehaviour
                 changed = true;
             }
 
-            pc1.GetComponent<UnityEngine.UI.Button>().enabled = true;
-            pc2.GetComponent<UnityEngine.UI.Button>().enabled = true;
-            pc3.GetComponent<UnityEngine.UI.Button>().enabled = true;
-            pc4.GetComponent<UnityEngine.UI.Button>().enabled = true;
-            pc5.GetComponent<UnityEngine.UI.Button>().enabled = true;
+            pc1.GetComponent<Button>().enabled = true;
+            pc2.GetComponent<Button>().enabled = true;
+            pc3.GetComponent<Button>().enabled = true;
+            pc4.GetComponent<Button>().enabled = true;
+            pc5.GetComponent<Button>().enabled = true;
             // All five share the same angle, so they sway in step; with Amplitude 10 they swing
             // from -10 to 10 degrees.
             pc1.transform.rotation = Quaternion.Euler(0f, 0f, Mathf.Sin(progress*speed) * Amplitude);
