@@ -49,17 +49,17 @@ public class CalendarLessonSystem : MonoBehaviour
     /// </summary>
     public void CheckAnswers()
     {
-        int scoreCount = 0;
+        int mistakes = 0;
 
         int day = startingDay;
         for (int i = 1; i < day; i++)
         {
-            if (nov[i] != penType.normal) scoreCount++;
+            if (nov[i] != penType.normal) mistakes++;
         }
         // startingDay is at most 19, so the first period never passes day 30.
         for (int i = 0; i < 7; i++)
         {
-            if (nov[day] != penType.blood) scoreCount++;
+            if (nov[day] != penType.blood) mistakes++;
             day++;
         }
 
@@ -74,10 +74,10 @@ public class CalendarLessonSystem : MonoBehaviour
             }
             if (!switchToDec)
             {
-                if (nov[day] != penType.normal) scoreCount++;
+                if (nov[day] != penType.normal) mistakes++;
             } else
             {
-                if (dec[day] != penType.normal) scoreCount++;
+                if (dec[day] != penType.normal) mistakes++;
             }
             day++;
         }
@@ -90,11 +90,11 @@ public class CalendarLessonSystem : MonoBehaviour
             }
             if (!switchToDec)
             {
-                if (nov[day] != penType.egg) scoreCount++;
+                if (nov[day] != penType.egg) mistakes++;
             }
             else
             {
-                if (dec[day] != penType.egg) scoreCount++;
+                if (dec[day] != penType.egg) mistakes++;
             }
             day++;
         }
@@ -107,11 +107,11 @@ public class CalendarLessonSystem : MonoBehaviour
             }
             if (!switchToDec)
             {
-                if (nov[day] != penType.normal) scoreCount++;
+                if (nov[day] != penType.normal) mistakes++;
             }
             else
             {
-                if (dec[day] != penType.normal) scoreCount++;
+                if (dec[day] != penType.normal) mistakes++;
             }
             day++;
         }
@@ -124,28 +124,28 @@ public class CalendarLessonSystem : MonoBehaviour
             }
             if (!switchToDec)
             {
-                if (nov[day] != penType.blood) scoreCount++;
+                if (nov[day] != penType.blood) mistakes++;
             }
             else
             {
-                if (dec[day] != penType.blood) scoreCount++;
+                if (dec[day] != penType.blood) mistakes++;
             }
             day++;
         }
         // Every seed passes day 30 before here, so the rest of December is checked.
         for (; day <= 30; day++)
         {
-            if (dec[day] != penType.normal) scoreCount++;
+            if (dec[day] != penType.normal) mistakes++;
         }
 
         GetComponent<Animator>().Play("openComplete");
 
         // 0 mistakes gives 3 stars, 1 to 5 gives 2, 6 or more gives 1.
         int star;
-        if (scoreCount == 0)
+        if (mistakes == 0)
         {
             star = 3;
-        } else if (scoreCount >= 1 && scoreCount <= 5)
+        } else if (mistakes >= 1 && mistakes <= 5)
         {
             star = 2;
         } else
