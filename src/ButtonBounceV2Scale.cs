@@ -31,11 +31,11 @@ public class ButtonBounceV2Scale : MonoBehaviour, IPointerEnterHandler, IPointer
         {
             // Base scale is always 1, so an editor-set scale is overwritten. scaleDelta 0.1 peaks
             // at about 1.075 a quarter period in.
-            transform.localScale = new Vector3(1, 1, 1) + Vector3.Lerp(new Vector3(1, 1, 1), Vector3.zero, progress / (Mathf.PI * 2)) * Mathf.Sin(progress) * scaleDelta;
+            transform.localScale = Vector3.one + Vector3.Lerp(Vector3.one, Vector3.zero, progress / (Mathf.PI * 2)) * Mathf.Sin(progress) * scaleDelta;
             progress += Time.deltaTime * (1f / bounceTime) * 2 * Mathf.PI;
             yield return null;
         }
-        transform.localScale = new Vector3(1, 1, 1);
+        transform.localScale = Vector3.one;
         bouncing = false;
     }
 

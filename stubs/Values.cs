@@ -56,6 +56,11 @@ namespace UnityEngine
             get { return new Vector3(0, 0, 0); }
         }
 
+        public static Vector3 one
+        {
+            get { return new Vector3(1, 1, 1); }
+        }
+
         public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
         {
             return new Vector3(Mathf.Lerp(a.x, b.x, t), Mathf.Lerp(a.y, b.y, t), Mathf.Lerp(a.z, b.z, t));
